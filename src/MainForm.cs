@@ -403,8 +403,16 @@ namespace DK2BananaEditor
 		private void rominfoiniの編集_Click(object sender, EventArgs e)
 		{
 			// The relative path resolves against the current working directory, not
-			// Program.rominfoFileName.
-			Process.Start("rominfo.ini");
+			// Program.rominfoFileName. Mono's shell execute does not reach the desktop's opener, so
+			// xdg-open is started by name there.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Process.Start("xdg-open", "rominfo.ini");
+			}
+			else
+			{
+				Process.Start("rominfo.ini");
+			}
 		}
 
 		private void rominfoiniの強制再読込_Click(object sender, EventArgs e)

@@ -101,12 +101,19 @@ unsigned int GetPrivateProfileInt(const char *section, const char *key, int def,
 	return (unsigned int)strtol(value, NULL, 10);
 }
 
+/* Writes the line from p to next, ending it with a newline where the file's last line had none. */
+static void put_line(FILE *f, const char *p, const char *next)
+{
+	fwrite(p, 1, next - p, f);
+	if (next > p && next[-1] != '\n')
+		fputc('\n', f);
+}
+
 unsigned int WritePrivateProfileString(const char *section, const char *key, const char *value,
 	const char *file)
 {
-	char *text = read_file(file), *p, *next, *line, *old;
-	int in = 0, done = 0, kind;
-	size_t len;
+	char *text = read_file(file), *p, *next, *line, *old, *blank = NULL;
+	int in = 0, was_in, done = 0, kind, empty;
 	FILE *f = fopen(file, "wb");
 	if (f == NULL) {
 		free(text);
@@ -115,28 +122,35 @@ unsigned int WritePrivateProfileString(const char *section, const char *key, con
 	for (p = text; p != NULL && *p != '\0'; p = next) {
 		next = strchr(p, '\n');
 		next = next != NULL ? next + 1 : p + strlen(p);
-		len = next - p;
-		line = malloc(len + 1);
-		memcpy(line, p, len);
-		line[len] = '\0';
-		if (!done && in && (kind = parse_line(line, section, key, &in, &old)) != 0) {
-			/* the key's line is replaced; a new key goes before the next section */
+		line = malloc(next - p + 1);
+		memcpy(line, p, next - p);
+		line[next - p] = '\0';
+		empty = *trim(line) == '\0';
+		was_in = in;
+		kind = done ? 0 : parse_line(line, section, key, &in, &old);
+		free(line);
+		if (!done && empty) {
+			/* blank lines wait, so that a new key goes before those that end its section */
+			if (blank == NULL)
+				blank = p;
+			continue;
+		}
+		if (was_in && kind != 0) {
 			fprintf(f, "%s=%s\n", key, value);
 			done = 1;
-			if (kind == 2)
-				len = 0;
-		} else if (!done) {
-			parse_line(line, section, key, &in, &old);
 		}
-		fwrite(p, 1, len, f);
-		if (len > 0 && p[len - 1] != '\n')
-			fputc('\n', f);
-		free(line);
+		if (blank != NULL)
+			put_line(f, blank, p);
+		blank = NULL;
+		if (kind != 2)
+			put_line(f, p, next);
 	}
-	if (!done && !in)
-		fprintf(f, "[%s]\n", section);
-	if (!done)
+	if (!done && in)
 		fprintf(f, "%s=%s\n", key, value);
+	if (blank != NULL)
+		put_line(f, blank, p);
+	if (!done && !in)
+		fprintf(f, "[%s]\n%s=%s\n", section, key, value);
 	free(text);
 	return fclose(f) == 0;
 }
