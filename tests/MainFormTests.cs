@@ -53,6 +53,16 @@ namespace DK2BananaEditor.Tests
 			return grid.Cast<CheckBox>().Select(c => c.Checked).ToArray();
 		}
 
+		/// <summary>
+		/// Puts a banana on cell (1, 0) of pattern 0 and writes the grid into the ROM.
+		/// </summary>
+		private void EditPattern()
+		{
+			editor.Select(0);
+			editor.Cell(1, 0).Checked = true;
+			editor.Click("BananaApply");
+		}
+
 		[Test]
 		public void Start_TakesDefaultSizeAndClosingKeepsIt()
 		{
@@ -176,9 +186,7 @@ namespace DK2BananaEditor.Tests
 			Editor.Press("Save");
 			editor.Click("名前をつけて保存");
 			CollectionAssert.AreEqual(file, File.ReadAllBytes(other));
-			editor.Select(0);
-			editor.Cell(1, 0).Checked = true;
-			editor.Click("BananaApply");
+			EditPattern();
 			editor.Click("上書き保存");
 			CollectionAssert.AreEqual(file, File.ReadAllBytes(game));
 			CollectionAssert.AreNotEqual(file, File.ReadAllBytes(other));
@@ -205,9 +213,7 @@ namespace DK2BananaEditor.Tests
 		[Test]
 		public void Reload_AfterEditShowsTheFile()
 		{
-			editor.Select(0);
-			editor.Cell(1, 0).Checked = true;
-			editor.Click("BananaApply");
+			EditPattern();
 			Editor.Press("Yes");
 			editor.Click("再読込");
 			Assert.AreEqual("再読込;", Editor.Answered);
@@ -218,9 +224,7 @@ namespace DK2BananaEditor.Tests
 		[Test]
 		public void Close_AfterEditWithoutSaving()
 		{
-			editor.Select(0);
-			editor.Cell(1, 0).Checked = true;
-			editor.Click("BananaApply");
+			EditPattern();
 			Editor.Press("No");
 			editor.Click("閉じる");
 			Assert.AreEqual("閉じる;", Editor.Answered);
@@ -233,9 +237,7 @@ namespace DK2BananaEditor.Tests
 		[Test]
 		public void Exit_AfterEditSavesAndCloses()
 		{
-			editor.Select(0);
-			editor.Cell(1, 0).Checked = true;
-			editor.Click("BananaApply");
+			EditPattern();
 			Editor.Press("Yes", "No");
 			editor.Click("終了");
 			Assert.IsTrue(editor.Form.IsDisposed);
