@@ -3,6 +3,7 @@ using DK2BananaEditor.Properties;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -214,9 +215,11 @@ namespace DK2BananaEditor
 
 		private void 名前をつけて保存_Click(object sender, EventArgs e)
 		{
-			ROMsave.ShowDialog();
-			Text = ROMopen.FileName + " - SDK2バナナパターンエディタ";
-			bEdited = false;
+			if (ROMsave.ShowDialog() == DialogResult.OK)
+			{
+				Text = ROMopen.FileName + " - SDK2バナナパターンエディタ";
+				bEdited = false;
+			}
 		}
 
 		private void ROMsave_FileOk(object sender, CancelEventArgs e)
@@ -227,30 +230,30 @@ namespace DK2BananaEditor
 
 		private void ヘッダなしNormal形式_Click(object sender, EventArgs e)
 		{
-			// The suffix goes before the last '.', so "game.smc" becomes "game(Normal).smc". A
-			// path without a dot gives -1, and Insert then throws ArgumentOutOfRangeException.
-			stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName.Insert(ROMopen.FileName.LastIndexOf("."), "(Normal)"), Program.buf, "N");
+			// The suffix goes before the file name's extension, so "game.smc" becomes
+			// "game(Normal).smc".
+			stdfunc.rom_rw.ROM_SAVE(Path.ChangeExtension(ROMopen.FileName, null) + "(Normal)" + Path.GetExtension(ROMopen.FileName), Program.buf, "N");
 		}
 
 		private void ヘッダつきNormal形式_Click(object sender, EventArgs e)
 		{
-			stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName.Insert(ROMopen.FileName.LastIndexOf("."), "(Headerd Normal)"), Program.buf, "NH");
+			stdfunc.rom_rw.ROM_SAVE(Path.ChangeExtension(ROMopen.FileName, null) + "(Headerd Normal)" + Path.GetExtension(ROMopen.FileName), Program.buf, "NH");
 		}
 
 		private void ヘッダなしInterleave形式_Click(object sender, EventArgs e)
 		{
-			stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName.Insert(ROMopen.FileName.LastIndexOf("."), "(Interleave)"), Program.buf, "I");
+			stdfunc.rom_rw.ROM_SAVE(Path.ChangeExtension(ROMopen.FileName, null) + "(Interleave)" + Path.GetExtension(ROMopen.FileName), Program.buf, "I");
 		}
 
 		private void ヘッダつきInterleave形式_Click(object sender, EventArgs e)
 		{
-			stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName.Insert(ROMopen.FileName.LastIndexOf("."), "(Headerd Interleave)"), Program.buf, "IH");
+			stdfunc.rom_rw.ROM_SAVE(Path.ChangeExtension(ROMopen.FileName, null) + "(Headerd Interleave)" + Path.GetExtension(ROMopen.FileName), Program.buf, "IH");
 		}
 
 		private void 再読込_Click(object sender, EventArgs e)
 		{
-			// Reloading happens only when there are unsaved edits. Yes and No both discard them
-			// and reload, and Cancel leaves everything as it is.
+			// Reloading happens only when there are unsaved edits. Yes discards them and reloads,
+			// and No and Cancel leave everything as it is.
 			if (!bEdited)
 			{
 				return;
@@ -267,30 +270,6 @@ namespace DK2BananaEditor
 						for (int j = 0; j <= num2; j++)
 						{
 							EditPannel.Panel1.Controls.Remove(BananaSet[i, j]);
-						}
-					}
-				}
-				if (stdfunc.rom_rw.ROM_OPEN_Decision(ROMopen.FileName))
-				{
-					Program.buf = stdfunc.rom_rw.buffer;
-					ComponentEnable();
-				}
-				else
-				{
-					ComponentDisable();
-				}
-			}
-			else if (dialogResult == DialogResult.No)
-			{
-				if (BananaSet != null)
-				{
-					int num3 = banana.width - 1;
-					for (int k = 0; k <= num3; k++)
-					{
-						int num4 = banana.height - 1;
-						for (int l = 0; l <= num4; l++)
-						{
-							EditPannel.Panel1.Controls.Remove(BananaSet[k, l]);
 						}
 					}
 				}
@@ -385,12 +364,14 @@ namespace DK2BananaEditor
 				{
 					if (dialogResult2 == DialogResult.No)
 					{
+						bEdited = false;
 						Close();
 					}
 				}
 				else
 				{
 					stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName, Program.buf, "O");
+					bEdited = false;
 					Close();
 				}
 			}
@@ -444,6 +425,13 @@ namespace DK2BananaEditor
 
 		private void Apply_Click(object sender, EventArgs e)
 		{
+			// A count that is not a number from 0 to 255 gets the message and writes nothing.
+			byte h, v;
+			if (!byte.TryParse(CntH.Text, out h) || !byte.TryParse(CntV.Text, out v))
+			{
+				MessageBox.Show("縦横の本数が異常です。横は32本、縦は24本を超えることはできません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
 			var num = Convert.ToUInt16(Address.Text, 16);
 			var num2 = (short)(num - stdfunc.data_rw.GetAdrs(Banana_Set_Adrs));
 			stdfunc.data_rw.write_data_word(Program.buf, Banana_Set_Adrs, (short)(BananaSetList.SelectedIndex * 2), num2);
@@ -469,9 +457,15 @@ namespace DK2BananaEditor
 
 		private void BananaApply_Click(object sender, EventArgs e)
 		{
-			// The array is sized from the text boxes, not from the grid on screen. If either box
-			// is larger than the grid that was last drawn, BananaSet[i, j] throws
-			// IndexOutOfRangeException.
+			// A count that is not a number from 0 to 255 gets the message and writes nothing.
+			byte h, v;
+			if (!byte.TryParse(CntH.Text, out h) || !byte.TryParse(CntV.Text, out v))
+			{
+				MessageBox.Show("縦横の本数が異常です。横は32本、縦は24本を超えることはできません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			// The array is sized from the text boxes, not from the grid on screen. Cells beyond
+			// the grid that was last drawn are written empty.
 			var array = new bool[(int)Convert.ToByte(CntH.Text), (int)Convert.ToByte(CntV.Text)];
 			var num = array.GetLength(0) - 1;
 			for (int i = 0; i <= num; i++)
@@ -479,7 +473,7 @@ namespace DK2BananaEditor
 				var num2 = array.GetLength(1) - 1;
 				for (int j = 0; j <= num2; j++)
 				{
-					array[i, j] = BananaSet[i, j].Checked;
+					array[i, j] = i < BananaSet.GetLength(0) && j < BananaSet.GetLength(1) && BananaSet[i, j].Checked;
 				}
 			}
 			banana.SetBananaSet(stdfunc.data_rw.GetBank(Banana_Set_Adrs), Convert.ToUInt16(Address.Text, 16), array);
@@ -491,10 +485,10 @@ namespace DK2BananaEditor
 		{
 			if (CntH.Text != null && CntV.Text != null && CntH.Text != "" && CntV.Text != "")
 			{
-				// Convert.ToByte throws FormatException for non-numeric text and OverflowException
-				// above 255, so a bad entry raises an exception before the range check runs. Width
-				// must be under 32 and height under 24.
-				if (Convert.ToByte(CntH.Text) < 32 && Convert.ToByte(CntV.Text) < 24)
+				// Non-numeric text and numbers above 255 give the same message as a count out of
+				// range. Width must be under 32 and height under 24.
+				byte h, v;
+				if (byte.TryParse(CntH.Text, out h) && byte.TryParse(CntV.Text, out v) && h < 32 && v < 24)
 				{
 					// This is two bytes plus the cell count divided by 8, using integer division.
 					// For example, 10 by 5 gives 2 + 50/8 = 8.
@@ -511,7 +505,8 @@ namespace DK2BananaEditor
 		{
 			if (CntH.Text != null && CntV.Text != null && CntH.Text != "" && CntV.Text != "")
 			{
-				if (Convert.ToByte(CntH.Text) < 32 && Convert.ToByte(CntV.Text) < 24)
+				byte h, v;
+				if (byte.TryParse(CntH.Text, out h) && byte.TryParse(CntV.Text, out v) && h < 32 && v < 24)
 				{
 					curSize.Text = Convert.ToString(2 + Convert.ToByte(CntH.Text) * Convert.ToByte(CntV.Text) / 8);
 				}
@@ -545,10 +540,10 @@ namespace DK2BananaEditor
 		}
 
 		/// <summary>
-		/// Choosing Cancel here does not stop the form from closing. The window geometry is written
-		/// on every close, whatever the answer.
+		/// Choosing Cancel here keeps the form open. The window geometry is written on every close,
+		/// whatever the answer.
 		/// </summary>
-		private void MainForm_Closing(object sender, EventArgs e)
+		private void MainForm_Closing(object sender, FormClosingEventArgs e)
 		{
 			if (bEdited)
 			{
@@ -557,6 +552,11 @@ namespace DK2BananaEditor
 				if (dialogResult2 == DialogResult.Yes)
 				{
 					stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName, Program.buf, "O");
+				}
+				else if (dialogResult2 == DialogResult.Cancel)
+				{
+					e.Cancel = true;
+					return;
 				}
 			}
 			WritePrivateProfileString("Config", "Width", Width.ToString(), Program.configFileName);

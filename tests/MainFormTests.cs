@@ -133,6 +133,13 @@ namespace DK2BananaEditor.Tests
 			Assert.IsNotNull(editor.Cell(1, 0).BackgroundImage);
 			editor.Click("BananaApply");
 			StringAssert.EndsWith("*-SDK2バナナパターンエディタ", editor.Form.Text);
+			editor.Type("CntH", "4");
+			editor.Click("BananaApply");
+			CollectionAssert.AreEqual(new byte[] { 4, 2, 0xB8 }, Program.buf.Skip(0x18010).Take(3));
+			Editor.Press("OK", "OK");
+			editor.Type("CntV", "x");
+			editor.Click("BananaApply");
+			Assert.AreEqual("エラー;エラー;", Editor.Answered);
 			editor.Click("上書き保存");
 			Assert.AreEqual(0xB8, File.ReadAllBytes(game)[0x18012]);
 			editor.Open(game);
@@ -158,6 +165,11 @@ namespace DK2BananaEditor.Tests
 			editor.Type("CntH", "32");
 			Assert.AreEqual("エラー;", Editor.Answered);
 			Assert.AreEqual("3", editor.Text("curSize"));
+			Editor.Press("OK", "OK");
+			editor.Type("CntV", "x");
+			editor.Click("Apply");
+			Assert.AreEqual("エラー;エラー;", Editor.Answered);
+			CollectionAssert.AreEqual(new byte[] { 4, 2 }, Program.buf.Skip(0x18060).Take(2));
 		}
 
 		[Test]
@@ -187,6 +199,9 @@ namespace DK2BananaEditor.Tests
 			editor.Click("名前をつけて保存");
 			CollectionAssert.AreEqual(file, File.ReadAllBytes(other));
 			EditPattern();
+			Editor.Press("Cancel");
+			editor.Click("名前をつけて保存");
+			StringAssert.EndsWith("*-SDK2バナナパターンエディタ", editor.Form.Text);
 			editor.Click("上書き保存");
 			CollectionAssert.AreEqual(file, File.ReadAllBytes(game));
 			CollectionAssert.AreNotEqual(file, File.ReadAllBytes(other));
@@ -214,6 +229,9 @@ namespace DK2BananaEditor.Tests
 		public void Reload_AfterEditShowsTheFile()
 		{
 			EditPattern();
+			Editor.Press("No");
+			editor.Click("再読込");
+			Assert.AreEqual(0xB8, Program.buf[0x18012]);
 			Editor.Press("Yes");
 			editor.Click("再読込");
 			Assert.AreEqual("再読込;", Editor.Answered);
@@ -238,7 +256,10 @@ namespace DK2BananaEditor.Tests
 		public void Exit_AfterEditSavesAndCloses()
 		{
 			EditPattern();
-			Editor.Press("Yes", "No");
+			Editor.Press("Cancel");
+			editor.Form.Close();
+			Assert.IsFalse(editor.Form.IsDisposed);
+			Editor.Press("Yes");
 			editor.Click("終了");
 			Assert.IsTrue(editor.Form.IsDisposed);
 			Assert.AreEqual(0xB8, File.ReadAllBytes(game)[0x18012]);
