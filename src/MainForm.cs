@@ -442,12 +442,12 @@ namespace DK2BananaEditor
 			// in-bank part.
 			var num3 = num;
 			num = (ushort)(num3 + 1);
-			stdfunc.data_rw.write_data_byte(buffer, bank, num3, Convert.ToByte(CntH.Text));
+			stdfunc.data_rw.write_data_byte(buffer, bank, num3, h);
 			var buffer2 = Program.buf;
 			var bank2 = stdfunc.data_rw.GetBank(Banana_Set_Adrs);
 			var num4 = num;
 			num = (ushort)(num4 + 1);
-			stdfunc.data_rw.write_data_byte(buffer2, bank2, num4, Convert.ToByte(CntV.Text));
+			stdfunc.data_rw.write_data_byte(buffer2, bank2, num4, v);
 			// Reloading from the buffer redraws the grid with the new width and height, and sets
 			// both size boxes from the newly read data.
 			Banana_Show();
@@ -466,7 +466,7 @@ namespace DK2BananaEditor
 			}
 			// The array is sized from the text boxes, not from the grid on screen. Cells beyond
 			// the grid that was last drawn are written empty.
-			var array = new bool[(int)Convert.ToByte(CntH.Text), (int)Convert.ToByte(CntV.Text)];
+			var array = new bool[h, v];
 			var num = array.GetLength(0) - 1;
 			for (int i = 0; i <= num; i++)
 			{
@@ -492,7 +492,7 @@ namespace DK2BananaEditor
 				{
 					// This is two bytes plus the cell count divided by 8, using integer division.
 					// For example, 10 by 5 gives 2 + 50/8 = 8.
-					curSize.Text = Convert.ToString(2 + Convert.ToByte(CntH.Text) * Convert.ToByte(CntV.Text) / 8);
+					curSize.Text = Convert.ToString(2 + h * v / 8);
 				}
 				else
 				{
@@ -508,7 +508,7 @@ namespace DK2BananaEditor
 				byte h, v;
 				if (byte.TryParse(CntH.Text, out h) && byte.TryParse(CntV.Text, out v) && h < 32 && v < 24)
 				{
-					curSize.Text = Convert.ToString(2 + Convert.ToByte(CntH.Text) * Convert.ToByte(CntV.Text) / 8);
+					curSize.Text = Convert.ToString(2 + h * v / 8);
 				}
 				else
 				{
