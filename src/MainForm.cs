@@ -292,10 +292,9 @@ namespace DK2BananaEditor
 				// Yes saves over the opened file and then closes. No closes without saving. Cancel
 				// keeps the ROM open.
 				DialogResult dialogResult = MessageBox.Show(ROMopen.FileName + "は編集されています。保存しますか?", "閉じる", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				DialogResult dialogResult2 = dialogResult;
-				if (dialogResult2 != DialogResult.Yes)
+				if (dialogResult != DialogResult.Yes)
 				{
-					if (dialogResult2 == DialogResult.No)
+					if (dialogResult == DialogResult.No)
 					{
 						if (BananaSet != null)
 						{
@@ -359,10 +358,9 @@ namespace DK2BananaEditor
 			if (bEdited)
 			{
 				DialogResult dialogResult = MessageBox.Show(ROMopen.FileName + "は編集されています。保存しますか?", "終了", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				DialogResult dialogResult2 = dialogResult;
-				if (dialogResult2 != DialogResult.Yes)
+				if (dialogResult != DialogResult.Yes)
 				{
-					if (dialogResult2 == DialogResult.No)
+					if (dialogResult == DialogResult.No)
 					{
 						bEdited = false;
 						Close();
@@ -432,22 +430,15 @@ namespace DK2BananaEditor
 				MessageBox.Show("縦横の本数が異常です。横は32本、縦は24本を超えることはできません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			var num = Convert.ToUInt16(Address.Text, 16);
-			var num2 = (short)(num - stdfunc.data_rw.GetAdrs(Banana_Set_Adrs));
-			stdfunc.data_rw.write_data_word(Program.buf, Banana_Set_Adrs, (short)(BananaSetList.SelectedIndex * 2), num2);
-			var buffer = Program.buf;
+			var address = Convert.ToUInt16(Address.Text, 16);
+			var offset = (short)(address - stdfunc.data_rw.GetAdrs(Banana_Set_Adrs));
+			stdfunc.data_rw.write_data_word(Program.buf, Banana_Set_Adrs, (short)(BananaSetList.SelectedIndex * 2), offset);
 			var bank = stdfunc.data_rw.GetBank(Banana_Set_Adrs);
 			// The post-increment writes width at the typed address and height at the next byte.
 			// Both writes use the bank of Banana_Set_Adrs, so the address box holds only the
 			// in-bank part.
-			var num3 = num;
-			num = (ushort)(num3 + 1);
-			stdfunc.data_rw.write_data_byte(buffer, bank, num3, h);
-			var buffer2 = Program.buf;
-			var bank2 = stdfunc.data_rw.GetBank(Banana_Set_Adrs);
-			var num4 = num;
-			num = (ushort)(num4 + 1);
-			stdfunc.data_rw.write_data_byte(buffer2, bank2, num4, v);
+			stdfunc.data_rw.write_data_byte(Program.buf, bank, address++, h);
+			stdfunc.data_rw.write_data_byte(Program.buf, bank, address, v);
 			// Reloading from the buffer redraws the grid with the new width and height, and sets
 			// both size boxes from the newly read data.
 			Banana_Show();
@@ -548,12 +539,11 @@ namespace DK2BananaEditor
 			if (bEdited)
 			{
 				DialogResult dialogResult = MessageBox.Show(ROMopen.FileName + "は編集されています。保存しますか?", "終了", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				DialogResult dialogResult2 = dialogResult;
-				if (dialogResult2 == DialogResult.Yes)
+				if (dialogResult == DialogResult.Yes)
 				{
 					stdfunc.rom_rw.ROM_SAVE(ROMopen.FileName, Program.buf, "O");
 				}
-				else if (dialogResult2 == DialogResult.Cancel)
+				else if (dialogResult == DialogResult.Cancel)
 				{
 					e.Cancel = true;
 					return;
