@@ -99,11 +99,9 @@ namespace DK2BananaEditor
 				// This uses banana.width and banana.height before GetBananaSet overwrites them, so
 				// they still describe the grid being removed. Removing after the call would use
 				// the new pattern's size.
-				int num = banana.width - 1;
-				for (int i = 0; i <= num; i++)
+				for (int i = 0; i < banana.width; i++)
 				{
-					int num2 = banana.height - 1;
-					for (int j = 0; j <= num2; j++)
+					for (int j = 0; j < banana.height; j++)
 					{
 						EditPannel.Panel1.Controls.Remove(BananaSet[i, j]);
 					}
@@ -122,11 +120,9 @@ namespace DK2BananaEditor
 			{
 				BananaSet = new CheckBox[banana.width, banana.height];
 				SuspendLayout();
-				int num3 = banana.width - 1;
-				for (int k = 0; k <= num3; k++)
+				for (int k = 0; k < banana.width; k++)
 				{
-					int num4 = banana.height - 1;
-					for (int l = 0; l <= num4; l++)
+					for (int l = 0; l < banana.height; l++)
 					{
 						BananaSet[k, l] = new CheckBox();
 						BananaSet[k, l].Name = "CheckBox" + k.ToString();
@@ -178,11 +174,9 @@ namespace DK2BananaEditor
 		{
 			if (BananaSet != null)
 			{
-				int num = banana.width - 1;
-				for (int i = 0; i <= num; i++)
+				for (int i = 0; i < banana.width; i++)
 				{
-					int num2 = banana.height - 1;
-					for (int j = 0; j <= num2; j++)
+					for (int j = 0; j < banana.height; j++)
 					{
 						EditPannel.Panel1.Controls.Remove(BananaSet[i, j]);
 					}
@@ -263,11 +257,9 @@ namespace DK2BananaEditor
 			{
 				if (BananaSet != null)
 				{
-					int num = banana.width - 1;
-					for (int i = 0; i <= num; i++)
+					for (int i = 0; i < banana.width; i++)
 					{
-						int num2 = banana.height - 1;
-						for (int j = 0; j <= num2; j++)
+						for (int j = 0; j < banana.height; j++)
 						{
 							EditPannel.Panel1.Controls.Remove(BananaSet[i, j]);
 						}
@@ -298,11 +290,9 @@ namespace DK2BananaEditor
 					{
 						if (BananaSet != null)
 						{
-							int num = banana.width - 1;
-							for (int i = 0; i <= num; i++)
+							for (int i = 0; i < banana.width; i++)
 							{
-								int num2 = banana.height - 1;
-								for (int j = 0; j <= num2; j++)
+								for (int j = 0; j < banana.height; j++)
 								{
 									EditPannel.Panel1.Controls.Remove(BananaSet[i, j]);
 								}
@@ -317,11 +307,9 @@ namespace DK2BananaEditor
 				{
 					if (BananaSet != null)
 					{
-						int num3 = banana.width - 1;
-						for (int k = 0; k <= num3; k++)
+						for (int k = 0; k < banana.width; k++)
 						{
-							int num4 = banana.height - 1;
-							for (int l = 0; l <= num4; l++)
+							for (int l = 0; l < banana.height; l++)
 							{
 								EditPannel.Panel1.Controls.Remove(BananaSet[k, l]);
 							}
@@ -337,11 +325,9 @@ namespace DK2BananaEditor
 			{
 				if (BananaSet != null)
 				{
-					int num5 = banana.width - 1;
-					for (int m = 0; m <= num5; m++)
+					for (int m = 0; m < banana.width; m++)
 					{
-						int num6 = banana.height - 1;
-						for (int n = 0; n <= num6; n++)
+						for (int n = 0; n < banana.height; n++)
 						{
 							EditPannel.Panel1.Controls.Remove(BananaSet[m, n]);
 						}
@@ -458,11 +444,9 @@ namespace DK2BananaEditor
 			// The array is sized from the text boxes, not from the grid on screen. Cells beyond
 			// the grid that was last drawn are written empty.
 			var array = new bool[h, v];
-			var num = array.GetLength(0) - 1;
-			for (int i = 0; i <= num; i++)
+			for (int i = 0; i < array.GetLength(0); i++)
 			{
-				var num2 = array.GetLength(1) - 1;
-				for (int j = 0; j <= num2; j++)
+				for (int j = 0; j < array.GetLength(1); j++)
 				{
 					array[i, j] = i < BananaSet.GetLength(0) && j < BananaSet.GetLength(1) && BananaSet[i, j].Checked;
 				}
