@@ -83,10 +83,7 @@ namespace DK2BananaEditor
 			short num = 0;
 			while (num < (int)Banana_Set_Count)
 			{
-				string text = "BananaSetName";
-				string text2 = string.Format("{0:X2}", num);
-				string text3 = "?";
-				GetPrivateProfileString(text, text2, text3, stringBuilder, 256u, Program.rominfoFileName);
+				GetPrivateProfileString("BananaSetName", string.Format("{0:X2}", num), "?", stringBuilder, 256u, Program.rominfoFileName);
 				BananaSetList.Items.Add("0x" + string.Format("{0:X2}", num) + ":" + stringBuilder);
 				num += 1;
 			}
@@ -108,10 +105,7 @@ namespace DK2BananaEditor
 				}
 			}
 			StringBuilder stringBuilder = new StringBuilder(256);
-			string text = "BananaSetName";
-			string text2 = string.Format("{0:X2}", BananaSetList.SelectedIndex);
-			string text3 = "?";
-			GetPrivateProfileString(text, text2, text3, stringBuilder, 256u, Program.rominfoFileName);
+			GetPrivateProfileString("BananaSetName", string.Format("{0:X2}", BananaSetList.SelectedIndex), "?", stringBuilder, 256u, Program.rominfoFileName);
 			BSName.Text = Convert.ToString(stringBuilder);
 			// GetBananaSet fills banana.width, height, @set, Bananaset_Start and Data for the
 			// selected index. When it returns false, the old checkboxes are already gone and the
@@ -494,13 +488,9 @@ namespace DK2BananaEditor
 
 		private void NameApply_Click(object sender, EventArgs e)
 		{
-			string text = "BananaSetName";
-			string text2 = string.Format("{0:X2}", BananaSetList.SelectedIndex);
-			string rominfoFileName = Program.rominfoFileName;
-
 			// After the name is written back, the list is rebuilt the same way as in
 			// BananaSetNameAdd, which also clears the current selection.
-			WritePrivateProfileString(text, text2, BSName.Text, rominfoFileName);
+			WritePrivateProfileString("BananaSetName", string.Format("{0:X2}", BananaSetList.SelectedIndex), BSName.Text, Program.rominfoFileName);
 			BananaSetList.Items.Clear();
 			Banana_Set_Adrs = (int)GetPrivateProfileInt("Bananas", "BananaSets", 4049501, Program.rominfoFileName);
 			Banana_Set_Count = (byte)GetPrivateProfileInt("Bananas", "BananaSetCount", 109, Program.rominfoFileName);
