@@ -75,7 +75,6 @@ namespace DK2BananaEditor
 		private void BananaSetNameAdd()
 		{
 			BananaSetList.Items.Clear();
-			BananaSetList.Items.Clear();
 			// The ini value is cut to its low eight bits, so the list never holds more than 255
 			// entries.
 			Banana_Set_Count = (byte)GetPrivateProfileInt("Bananas", "BananaSetCount", 109, Program.rominfoFileName);
@@ -500,7 +499,7 @@ namespace DK2BananaEditor
 			{
 				GetPrivateProfileString("BananaSetName", string.Format("{0:X2}", num), "?", stringBuilder, 256u, Program.rominfoFileName);
 				BananaSetList.Items.Add("0x" + string.Format("{0:X2}", num) + ":" + stringBuilder);
-				num = checked(num + 1);
+				num++;
 			}
 		}
 
